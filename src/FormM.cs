@@ -507,8 +507,8 @@ namespace GoslingLens
             if (ImageSave == 0)
             {
                 JpgPath = System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory) + 
-                    System.IO.Path.DirectorySeparatorChar + "Images\\" +
-                    label_userName.Text + "\\" +
+                    System.IO.Path.DirectorySeparatorChar + "Images" + System.IO.Path.DirectorySeparatorChar +
+                    label_userName.Text + System.IO.Path.DirectorySeparatorChar +
                     DateTime.Now.ToString("yyyyMMdd");
                 if (!System.IO.Directory.Exists(JpgPath))
                 {
@@ -516,7 +516,7 @@ namespace GoslingLens
                 }
                 // File names have one-second resolution, so two snapshots in the same second get
                 // the same name.
-                JpgPath = JpgPath + "\\" + DateTime.Now.ToString("HH-mm-ss") + ".jpg";
+                JpgPath = JpgPath + System.IO.Path.DirectorySeparatorChar + DateTime.Now.ToString("HH-mm-ss") + ".jpg";
                 //
                 ShowTextInfo_Intestines(JpgPath);
                 //
@@ -535,15 +535,15 @@ namespace GoslingLens
                     {
                         //目录
                         Mp4Path = System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory) + 
-                            System.IO.Path.DirectorySeparatorChar + "Images\\"+
-                            label_userName.Text + "\\" +
+                            System.IO.Path.DirectorySeparatorChar + "Images" + System.IO.Path.DirectorySeparatorChar +
+                            label_userName.Text + System.IO.Path.DirectorySeparatorChar +
                             DateTime.Now.ToString("yyyyMMdd");
                         if (!System.IO.Directory.Exists(Mp4Path))
                         {
                             System.IO.Directory.CreateDirectory(Mp4Path);
                         }
                         //录像文件名
-                        Mp4Path = Mp4Path + "\\" + DateTime.Now.ToString("HH-mm-ss") + ".mp4";
+                        Mp4Path = Mp4Path + System.IO.Path.DirectorySeparatorChar + DateTime.Now.ToString("HH-mm-ss") + ".mp4";
                         TextInfoString = Mp4Path;
 
                         // The writer is opened before VideoSave and UsbBitmapReady are set, so
@@ -967,8 +967,8 @@ namespace GoslingLens
         {           
             //文件目录
             string Path = System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory) + 
-                System.IO.Path.DirectorySeparatorChar + "Images\\"+
-                label_userName.Text + "\\" +
+                System.IO.Path.DirectorySeparatorChar + "Images" + System.IO.Path.DirectorySeparatorChar +
+                label_userName.Text + System.IO.Path.DirectorySeparatorChar +
                 DateTime.Now.ToString("yyyyMMdd");
             if (!System.IO.Directory.Exists(Path))
             {
@@ -1031,9 +1031,9 @@ namespace GoslingLens
         {
             try
             {
-                // With no file chosen, the dialog's default name has no backslash, so Substring
-                // throws and the catch ignores the click.
-                Process.Start("explorer.exe", openFileDialog.FileName.Substring(0, openFileDialog.FileName.LastIndexOf("\\")));
+                // With no file chosen, the dialog's default name has no directory separator, so
+                // Substring throws and the catch ignores the click.
+                Process.Start("explorer.exe", openFileDialog.FileName.Substring(0, openFileDialog.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)));
             }
             catch
             {
