@@ -1,9 +1,10 @@
 // Stand-in for AForge.Video.DirectShow and the USB camera behind it. The environment variable
 // GOSLING_CAMERA names the one camera it presents ("A6 USB Camera" while it is not set; set empty:
 // no camera). The camera offers every capture size that FormM looks for and, once started, sends
-// 24-bit frames with a moving bar and a frame counter about 25 times a second. Its
-// BacklightCompensation, which FormM reads as the camera's own button, is the number written in the
-// file that GOSLING_CAMERA_BUTTON names (2 while there is no such file).
+// 24-bit frames of grey bands with a moving bar about 25 times a second (no text: libgdiplus can
+// crash when text is drawn off the UI thread). Its BacklightCompensation, which FormM reads as the
+// camera's own button, is the number written in the file that GOSLING_CAMERA_BUTTON names (2 while
+// there is no such file).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -131,32 +132,28 @@ namespace AForge.Video.DirectShow
         private void Capture()
         {
             Size size = VideoResolution.FrameSize;
-            using (Font font = new Font(FontFamily.GenericSansSerif, size.Height / 10))
+            for (int count = 0; !stopping; count++)
             {
-                for (int count = 0; !stopping; count++)
+                using (Bitmap frame = new Bitmap(size.Width, size.Height, PixelFormat.Format24bppRgb))
                 {
-                    using (Bitmap frame = new Bitmap(size.Width, size.Height, PixelFormat.Format24bppRgb))
+                    using (Graphics g = Graphics.FromImage(frame))
                     {
-                        using (Graphics g = Graphics.FromImage(frame))
+                        for (int band = 0; band < 8; band++)
                         {
-                            for (int band = 0; band < 8; band++)
+                            using (Brush brush = new SolidBrush(Color.FromArgb(64 + band * 16, 64 + band * 16, 64 + band * 16)))
                             {
-                                using (Brush brush = new SolidBrush(Color.FromArgb(64 + band * 16, 64 + band * 16, 64 + band * 16)))
-                                {
-                                    g.FillRectangle(brush, band * size.Width / 8, 0, size.Width / 8 + 1, size.Height);
-                                }
+                                g.FillRectangle(brush, band * size.Width / 8, 0, size.Width / 8 + 1, size.Height);
                             }
-                            g.FillRectangle(Brushes.Orange, count * 8 % size.Width, 0, size.Width / 20, size.Height);
-                            g.DrawString(count.ToString(), font, Brushes.White, 10, 10);
                         }
-                        NewFrameEventHandler handler = NewFrame;
-                        if (handler != null)
-                        {
-                            handler(this, new NewFrameEventArgs(frame));
-                        }
+                        g.FillRectangle(Brushes.Orange, count * 8 % size.Width, 0, size.Width / 20, size.Height);
                     }
-                    Thread.Sleep(40);
+                    NewFrameEventHandler handler = NewFrame;
+                    if (handler != null)
+                    {
+                        handler(this, new NewFrameEventArgs(frame));
+                    }
                 }
+                Thread.Sleep(40);
             }
         }
     }

@@ -126,7 +126,7 @@ namespace AForge.Video.FFMPEG
                 }
             }
             buffer = new byte[Width * Height * 3];
-            decoder = Ffmpeg.Start("ffmpeg", "-loglevel error -i " + Ffmpeg.Quote(fileName) + " -fps_mode passthrough -f rawvideo -pix_fmt bgr24 -", false);
+            decoder = Ffmpeg.Start("ffmpeg", "-nostdin -loglevel error -i " + Ffmpeg.Quote(fileName) + " -fps_mode passthrough -f rawvideo -pix_fmt bgr24 -", false);
         }
 
         public Bitmap ReadVideoFrame()

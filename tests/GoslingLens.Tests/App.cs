@@ -21,8 +21,9 @@ namespace GoslingLens.Tests
     {
         public const string User = "tester";
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "gosling-" + Guid.NewGuid().ToString("N"));
-        public readonly FormM Form;
+        public FormM Form;
         private readonly Thread thread;
+        private IAsyncResult click;
 
         public App(byte language = 0, byte zoom = 2, byte enhance = 0, string user = User, string camera = "A6 USB Camera")
         {
@@ -47,11 +48,14 @@ namespace GoslingLens.Tests
             File.WriteAllText(Path.Combine(Folder, "explorer.exe"), "#!/bin/sh\nprintf '%s' \"$1\" > \"" + Path.Combine(Folder, "opened") + "\"\n");
             Process.Start("chmod", "+x " + Path.Combine(Folder, "explorer.exe")).WaitForExit();
 
+            Form[] before = Forms();
             thread = new Thread(() => typeof(FormM).Assembly.EntryPoint.Invoke(null, null));
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            WaitFor(() => Application.OpenForms.OfType<FormM>().Any(f => f.IsHandleCreated));
-            Form = Application.OpenForms.OfType<FormM>().First();
+            WaitFor(() => (Form = Forms().OfType<FormM>().FirstOrDefault(f => !before.Contains(f) && f.IsHandleCreated)) != null);
+            // FormM_Load makes VideoTimer near its end; Mono may run an Invoke before that, while
+            // the window is maximised.
+            WaitFor(() => Get<System.Timers.Timer>("VideoTimer") != null);
             Do(() => { });
         }
 
@@ -105,19 +109,21 @@ namespace GoslingLens.Tests
         public Form ClickOpeningDialog(string control, int milliseconds = 10000)
         {
             Control c = Get<Control>(control);
-            Form.BeginInvoke((Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty })));
+            click = Form.BeginInvoke((Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty })));
             Form dialog = null;
-            WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is FormM))) != null, milliseconds, false);
+            WaitFor(() => (dialog = Forms().FirstOrDefault(f => !(f is FormM) && f.Visible)) != null, milliseconds, false);
             Do(() => { });
             return dialog;
         }
 
-        /// <summary>Presses the dialog's default button (OK, Open) and waits for it to close.</summary>
+        /// <summary>
+        /// Presses the dialog's default button (OK, Open) and waits for the click that opened it
+        /// to end.
+        /// </summary>
         public void Accept(Form dialog)
         {
             Do(() => ((Button)dialog.AcceptButton).PerformClick());
-            WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(dialog));
-            Do(() => { });
+            WaitFor(() => click.IsCompleted);
         }
 
         /// <summary>Width, height and frame count of a video's first stream, as ffprobe reads them.</summary>
@@ -131,6 +137,21 @@ namespace GoslingLens.Tests
             using (Process probe = Process.Start(info))
             {
                 return probe.StandardOutput.ReadToEnd().Trim();
+            }
+        }
+
+        /// <summary>The open forms, read again while the UI thread changes them.</summary>
+        private static Form[] Forms()
+        {
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
         }
 
@@ -156,6 +177,8 @@ namespace GoslingLens.Tests
         {
             if (!Form.IsDisposed)
             {
+                // A dialog that a failed test left open goes first.
+                Do(() => { foreach (Form dialog in Forms().Where(f => !(f is FormM))) dialog.Close(); });
                 Do(() => Form.Close());
             }
             thread.Join(10000);

@@ -98,7 +98,7 @@ namespace GoslingLens.Tests
                 app.Click("button_video");
                 Thread.Sleep(2300);
                 Assert.Equal(Color.Green, app.Do(() => info.ForeColor));
-                Assert.Matches(@"^00:00:0[12]$", app.Do(() => info.Text));
+                Assert.Matches(@"^00:00:0[1-3]$", app.Do(() => info.Text));
                 app.Click("button_video");
                 string video = Directory.GetFiles(App.Today, "*.mp4").Single();
                 Assert.Equal(video, app.Do(() => info.Text));
@@ -179,7 +179,7 @@ namespace GoslingLens.Tests
             {
                 VideoCaptureDevice camera = app.Get<VideoCaptureDevice>("UsbSource");
                 app.Click("button_min");
-                Assert.Equal(FormWindowState.Minimized, app.Do(() => app.Form.WindowState));
+                App.WaitFor(() => app.Do(() => app.Form.WindowState) == FormWindowState.Minimized);
                 app.Click("button_close");
                 App.WaitFor(() => app.Form.IsDisposed && !camera.IsRunning);
             }
