@@ -182,6 +182,7 @@ namespace GoslingLens.Tests
                 Do(() => Form.Close());
             }
             thread.Join(10000);
+            Directory.Delete(Folder, true);
         }
     }
 }
