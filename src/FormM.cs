@@ -59,6 +59,10 @@ namespace GoslingLens
         private VideoCaptureDevice UsbSource = null;
         //视频记录器
         private VideoFileWriter videoWriter = null;
+        /// <summary>
+        /// VideoTimerFun writes frames and SaveVideo closes the writer while holding this lock.
+        /// </summary>
+        private readonly object videoWriterLock = new object();
         //视频设备名称
         private string deviceName = null;
         //视频流保存容器
@@ -562,11 +566,15 @@ namespace GoslingLens
                     }
                     else
                     {
-                        // The flags are cleared before Close so that later ticks and frames leave
+                        // The flags are cleared before Close, under the lock that a frame write
+                        // holds, so that no write is under way and later ticks and frames leave
                         // the writer alone.
-                        VideoSave = 0;
-                        UsbBitmapReady = 2;
-                        videoWriter.Close();
+                        lock (videoWriterLock)
+                        {
+                            VideoSave = 0;
+                            UsbBitmapReady = 2;
+                            videoWriter.Close();
+                        }
                         VideoSave_InfoShowStep = 0;
                         label_info.ForeColor = Color.White;
                         label_info.Text = TextInfoString;
@@ -595,7 +603,15 @@ namespace GoslingLens
                     try
                     {
                         Bitmap ba = (Bitmap)UsbBitmap.Clone();
-                        videoWriter.WriteVideoFrame(ba);
+                        // Stopping closes the writer under the same lock, so a frame is written
+                        // only while the recording's writer is open.
+                        lock (videoWriterLock)
+                        {
+                            if (VideoSave == 1)
+                            {
+                                videoWriter.WriteVideoFrame(ba);
+                            }
+                        }
                         ba.Dispose();
                         UsbBitmap.Dispose();
                         // Setting 1 only after both bitmaps are disposed is what lets the capture
@@ -692,10 +708,19 @@ namespace GoslingLens
         }
 
         /// <summary>
-        /// SignalToStop asks the capture thread to stop without waiting for it.
+        /// A recording still running is stopped, so that its file is closed complete. SignalToStop
+        /// asks the capture thread to stop without waiting for it.
         /// </summary>
         private void FormM_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (VideoSave == 1)
+            {
+                SaveVideo();
+            }
+            if (VideoTimer != null)
+            {
+                VideoTimer.Stop();
+            }
             if (UsbSource != null)
             {
                 UsbSource.SignalToStop();

@@ -173,15 +173,20 @@ namespace GoslingLens.Tests
         }
 
         [Fact]
-        public void Minimise_and_close_buttons_work_and_closing_stops_the_camera()
+        public void Minimise_and_close_buttons_work_and_closing_stops_the_camera_and_the_recording()
         {
             using (App app = new App())
             {
                 VideoCaptureDevice camera = app.Get<VideoCaptureDevice>("UsbSource");
                 app.Click("button_min");
                 App.WaitFor(() => app.Do(() => app.Form.WindowState) == FormWindowState.Minimized);
+                app.Click("button_video");
+                Thread.Sleep(1000);
                 app.Click("button_close");
                 App.WaitFor(() => app.Form.IsDisposed && !camera.IsRunning);
+                // The recording that was running is closed into a complete file.
+                string[] probed = App.Probe(Directory.GetFiles(App.Today, "*.mp4").Single()).Split(',');
+                Assert.InRange(int.Parse(probed[probed.Length - 1]), 5, 15);
             }
         }
 
