@@ -1023,34 +1023,46 @@ namespace GoslingLens
         /// <summary>
         /// This runs on the UI thread and keeps it busy until all frames are written, and the
         /// button stays disabled meanwhile. The output uses the source's size and frame rate at
-        /// bitrate 2,000,000.
+        /// bitrate 2,000,000. An error is shown instead of "OK", and the files are closed and the
+        /// button enabled either way.
         /// </summary>
         private void button_AviToMp4_Click(object sender, EventArgs e)
         {
             button_AviToMp4.Enabled = false;
             VideoFileReader re = new VideoFileReader();
-            re.Open(openFileDialog.FileName);
-
             VideoFileWriter wr = new VideoFileWriter();
-            wr.Open(label_mp4Path.Text, re.Width, re.Height,re.FrameRate, VideoCodec.MPEG4, 2000000);
-            progressBar.Maximum = (int)re.FrameCount;
-            for (int j = 0; j < re.FrameCount; j++)
+            try
             {
-                Bitmap bmTemp= re.ReadVideoFrame();
-                // The bar is updated only on every tenth frame.
-                if (j % 10 == 0)
+                re.Open(openFileDialog.FileName);
+
+                wr.Open(label_mp4Path.Text, re.Width, re.Height,re.FrameRate, VideoCodec.MPEG4, 2000000);
+                progressBar.Maximum = (int)re.FrameCount;
+                for (int j = 0; j < re.FrameCount; j++)
                 {
-                    progressBar.Value= j;
+                    Bitmap bmTemp= re.ReadVideoFrame();
+                    // The bar is updated only on every tenth frame.
+                    if (j % 10 == 0)
+                    {
+                        progressBar.Value= j;
+                    }
+                    
+                    wr.WriteVideoFrame(bmTemp);
+                    bmTemp.Dispose();
                 }
-                
-                wr.WriteVideoFrame(bmTemp);
-                bmTemp.Dispose();
+                progressBar.Value = (int)re.FrameCount - 1;
             }
-            progressBar.Value = (int)re.FrameCount - 1;
-            re.Close();
-            wr.Close();
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
+            finally
+            {
+                re.Close();
+                wr.Close();
+                button_AviToMp4.Enabled = true;
+            }
             MessageBox.Show("OK");
-            button_AviToMp4.Enabled = true;
         }
         private void button_folderMp4_Click(object sender, EventArgs e)
         {

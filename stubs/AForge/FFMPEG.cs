@@ -79,11 +79,17 @@ namespace AForge.Video.FFMPEG
             encoder.StandardInput.BaseStream.Write(buffer, 0, buffer.Length);
         }
 
+        /// <summary>Finishes the file; a writer that is not open is left as it is.</summary>
         public void Close()
         {
+            if (encoder == null)
+            {
+                return;
+            }
             encoder.StandardInput.Close();
             encoder.WaitForExit();
             encoder.Dispose();
+            encoder = null;
         }
     }
 
@@ -145,14 +151,20 @@ namespace AForge.Video.FFMPEG
             return frame;
         }
 
+        /// <summary>Stops reading; a reader that is not open is left as it is.</summary>
         public void Close()
         {
+            if (decoder == null)
+            {
+                return;
+            }
             if (!decoder.HasExited)
             {
                 decoder.Kill();
             }
             decoder.WaitForExit();
             decoder.Dispose();
+            decoder = null;
         }
     }
 }

@@ -23,6 +23,9 @@ namespace GoslingLens.Tests
                 // With no file chosen yet, the folder button does nothing.
                 app.Click("button_folderMp4");
                 Assert.Null(app.Opened);
+                // Converting with no file chosen yet shows the error and leaves the button usable.
+                app.Accept(app.ClickOpeningDialog("button_AviToMp4"));
+                Assert.True(app.Do(() => app.Get<Button>("button_AviToMp4").Enabled));
 
                 app.Do(() => app.Get<OpenFileDialog>("openFileDialog").FileName = avi);
                 app.Accept(app.ClickOpeningDialog("button_select"));
