@@ -467,12 +467,18 @@ namespace GoslingLens
                     UsbBitmap = (Bitmap)eventArgs.Frame.Clone();
                 }
                 // SaveImage fills JpgPath before it sets ImageSave to 1, so the path is ready when
-                // this thread sees the flag. Clearing the flag after the save lets the next
-                // request through.
+                // this thread sees the flag. Clearing the flag after the save, even a failed one,
+                // lets the next request through.
                 if (ImageSave == 1)
                 {
-                    eventArgs.Frame.Save(JpgPath, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    ImageSave = 0;
+                    try
+                    {
+                        eventArgs.Frame.Save(JpgPath, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    }
+                    finally
+                    {
+                        ImageSave = 0;
+                    }
                 }
             }
             catch
