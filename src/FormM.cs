@@ -421,10 +421,11 @@ namespace GoslingLens
                     // because every match leaves the loop with break.
                     if (ShowDebugInfo)
                     {
-                        if (UsbSource.VideoCapabilities != null)
+                        VideoCaptureDevice device = new VideoCaptureDevice(i.MonikerString);
+                        if (device.VideoCapabilities != null)
                         {
                             richTextBox_info.Clear();
-                            foreach (VideoCapabilities item in UsbSource.VideoCapabilities)
+                            foreach (VideoCapabilities item in device.VideoCapabilities)
                             {
                                 richTextBox_info.AppendText(item.AverageFrameRate + "\n"
                                     + item.BitCount + "\n"
@@ -432,9 +433,9 @@ namespace GoslingLens
 
                             }
 
-                            richTextBox_info.AppendText(UsbSource.VideoResolution.AverageFrameRate + "\n"
-                                + UsbSource.VideoResolution.BitCount + "\n"
-                                + UsbSource.VideoResolution.FrameSize + "\n\n");
+                            richTextBox_info.AppendText(device.VideoResolution.AverageFrameRate + "\n"
+                                + device.VideoResolution.BitCount + "\n"
+                                + device.VideoResolution.FrameSize + "\n\n");
                         }
                     }
                 }
