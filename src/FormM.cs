@@ -492,11 +492,11 @@ namespace GoslingLens
         /// This may be called off the UI thread. Invoke runs the update on label_info's thread and
         /// waits for it to finish.
         /// </summary>
-        private void ShowTextInfo_Intestines(string istr)
+        private void ShowTextInfo(string istr)
         {
             if (label_info.InvokeRequired)
             {
-                ShowTextInfoCallback d = new ShowTextInfoCallback(ShowTextInfo_Intestines);
+                ShowTextInfoCallback d = new ShowTextInfoCallback(ShowTextInfo);
                 label_info.Invoke(d, new object[] { istr });
             }
             else
@@ -529,7 +529,7 @@ namespace GoslingLens
                 // the same name.
                 JpgPath = JpgPath + System.IO.Path.DirectorySeparatorChar + DateTime.Now.ToString("HH-mm-ss") + ".jpg";
                 //
-                ShowTextInfo_Intestines(JpgPath);
+                ShowTextInfo(JpgPath);
                 //
 
                 ImageSave = 1;
