@@ -839,7 +839,7 @@ namespace GoslingLens
             byte[] bw = new byte[256];
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Read(bw, 0, bw.Length);
-            bw[2] = (byte)0;
+            bw[2] = (byte)ImageZoomEnum.Z1;
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Write(bw, 0, bw.Length);
             fs.Close();
@@ -853,7 +853,7 @@ namespace GoslingLens
             byte[] bw = new byte[256];
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Read(bw, 0, bw.Length);
-            bw[2] = (byte)1;
+            bw[2] = (byte)ImageZoomEnum.Z2;
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Write(bw, 0, bw.Length);
             fs.Close();
@@ -867,7 +867,7 @@ namespace GoslingLens
             byte[] bw = new byte[256];
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Read(bw, 0, bw.Length);
-            bw[2] = (byte)2;
+            bw[2] = (byte)ImageZoomEnum.Z3;
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Write(bw, 0, bw.Length);
             fs.Close();
@@ -881,7 +881,7 @@ namespace GoslingLens
             byte[] bw = new byte[256];
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Read(bw, 0, bw.Length);
-            bw[2] = (byte)3;
+            bw[2] = (byte)ImageZoomEnum.Z4;
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Write(bw, 0, bw.Length);
             fs.Close();
@@ -895,7 +895,7 @@ namespace GoslingLens
             byte[] bw = new byte[256];
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Read(bw, 0, bw.Length);
-            bw[2] = (byte)4;
+            bw[2] = (byte)ImageZoomEnum.Z5;
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Write(bw, 0, bw.Length);
             fs.Close();
@@ -909,7 +909,7 @@ namespace GoslingLens
             byte[] bw = new byte[256];
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Read(bw, 0, bw.Length);
-            bw[2] = (byte)5;
+            bw[2] = (byte)ImageZoomEnum.Zmax;
             fs.Seek(0, System.IO.SeekOrigin.Begin);
             fs.Write(bw, 0, bw.Length);
             fs.Close();
