@@ -149,7 +149,7 @@ namespace GoslingLens
             // 924×520 instead of 960×540. When the form is taller than 1080, k stays 1.
             if (this.Height <= 1080)
             {
-                k = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height * 1.0 / 1080.0;//屏幕分辨率高度计
+                k = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height / 1080.0;//屏幕分辨率高度计
             }
             ImageZoomSize[(int)ImageZoomEnum.Z1, 0] = (int)(640.0 * k);
             ImageZoomSize[(int)ImageZoomEnum.Z1, 1] = (int)(360.0 * k);
