@@ -14,7 +14,7 @@ using Xunit;
 
 namespace GoslingLens.Tests
 {
-    /// <summary>Jobs 2, 3, 4, 5, 7, 11 and 12, with the stand-in camera.</summary>
+    /// <summary>Live view, photo, video, folder, enhancement, camera button and window, with the stand-in camera.</summary>
     public class CameraTests
     {
         [Fact]

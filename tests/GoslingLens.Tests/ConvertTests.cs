@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GoslingLens.Tests
 {
-    /// <summary>Job 10: AVI to MP4.</summary>
+    /// <summary>AVI to MP4.</summary>
     public class ConvertTests
     {
         [Fact]

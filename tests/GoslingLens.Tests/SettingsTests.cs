@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GoslingLens.Tests
 {
-    /// <summary>Jobs 1, 6, 7, 8, 9 and 13: what the window shows and keeps in lib/AForgeBak.dll.</summary>
+    /// <summary>What the window shows and keeps in lib/AForgeBak.dll.</summary>
     public class SettingsTests
     {
         [Fact]
