@@ -151,17 +151,17 @@ namespace AForge.Video.FFMPEG
             return frame;
         }
 
-        /// <summary>Stops reading; a reader that is not open is left as it is.</summary>
+        /// <summary>
+        /// Stops reading: closing the pipe ends a decoder that is still writing, with no race
+        /// against one that ends by itself. A reader that is not open is left as it is.
+        /// </summary>
         public void Close()
         {
             if (decoder == null)
             {
                 return;
             }
-            if (!decoder.HasExited)
-            {
-                decoder.Kill();
-            }
+            decoder.StandardOutput.Close();
             decoder.WaitForExit();
             decoder.Dispose();
             decoder = null;
