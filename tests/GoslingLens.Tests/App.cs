@@ -44,8 +44,9 @@ namespace GoslingLens.Tests
             Environment.SetEnvironmentVariable("GOSLING_CAMERA", camera);
             Environment.SetEnvironmentVariable("GOSLING_CAMERA_BUTTON", Path.Combine(Folder, "button"));
             Environment.SetEnvironmentVariable("PATH", Folder + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            // A file browser that writes down the folder it is handed.
-            File.WriteAllText(Path.Combine(Folder, "explorer.exe"), "#!/bin/sh\nprintf '%s' \"$1\" > \"" + Path.Combine(Folder, "opened") + "\"\n");
+            // A file browser that writes down the folder it is handed, all at once by a rename.
+            string opened = Path.Combine(Folder, "opened");
+            File.WriteAllText(Path.Combine(Folder, "explorer.exe"), "#!/bin/sh\nprintf '%s' \"$1\" > \"" + opened + ".part\" && mv \"" + opened + ".part\" \"" + opened + "\"\n");
             Process.Start("chmod", "+x " + Path.Combine(Folder, "explorer.exe")).WaitForExit();
 
             Form[] before = Forms();
